@@ -1,0 +1,42 @@
+using System;
+using System.ServiceModel;
+using System.Threading.Tasks;
+using BrideDex.Mobile;
+using BrideDex.Mobile.Services;
+using BrideDex.Mobile.STMgmtServiceRef;
+
+namespace STMobile.Services
+{
+    public class SoapServiceMgmt : ISoapServiceMgmt
+    {
+        ISTWCFService soapServiceMgmt;
+
+        public SoapServiceMgmt()
+        {
+            BasicHttpBinding basicHttpBinding = new BasicHttpBinding();
+
+            basicHttpBinding.MaxReceivedMessageSize = 2147483647;
+            basicHttpBinding.MaxBufferSize = Int32.MaxValue;
+            basicHttpBinding.SendTimeout = TimeSpan.FromMinutes(1);
+            basicHttpBinding.OpenTimeout = TimeSpan.FromMinutes(1);
+            basicHttpBinding.CloseTimeout = TimeSpan.FromMinutes(1);
+            basicHttpBinding.ReceiveTimeout = TimeSpan.FromMinutes(10);
+            basicHttpBinding.Name = "STMgmtServiceRef_HTTPEndpoint";
+
+
+            EndpointAddress endpointAddress = new EndpointAddress(GlobalSettings.gWCFMgmtSoapUrl);
+            soapServiceMgmt = new STWCFServiceClient(basicHttpBinding, endpointAddress);
+        }
+
+        public async Task<string> GetUser_ServiceRef(string username, string password)
+        {
+            return await Task<string>.Factory.FromAsync(
+                (asyncCallback, asyncState) =>
+                {
+                    return soapServiceMgmt.BeginGetUser_ServiceRef(username, password, asyncCallback, asyncState);
+                },
+                (asyncResult) => { return soapServiceMgmt.EndGetUser_ServiceRef(asyncResult);},
+                null);
+        }
+    }
+}
