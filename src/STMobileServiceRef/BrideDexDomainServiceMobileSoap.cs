@@ -26,7 +26,7 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public BrideDex.Mobile.STMobileServiceRef.EmployeeShiftDetailsAtDate[] Value {
+        public BrideDex.Mobile.STMobileServiceRef.EmployeeShiftDetailsAtDate[] RootResults {
             get {
                 return this.valueField;
             }
@@ -61,7 +61,7 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public BrideDex.Mobile.STMobileServiceRef.EmployeeRoster[] Value {
+        public BrideDex.Mobile.STMobileServiceRef.EmployeeRoster[] RootResults {
             get {
                 return this.valueField;
             }
@@ -96,7 +96,7 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public BrideDex.Mobile.STMobileServiceRef.EmployeeTeamDetails[] Value {
+        public BrideDex.Mobile.STMobileServiceRef.EmployeeTeamDetails[] RootResults {
             get {
                 return this.valueField;
             }
@@ -131,7 +131,7 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public BrideDex.Mobile.STMobileServiceRef.ID_Value[] Value {
+        public BrideDex.Mobile.STMobileServiceRef.ID_Value[] RootResults {
             get {
                 return this.valueField;
             }
@@ -180,7 +180,7 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         private string RosterNameField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private byte[] PhotoField;
+        private byte[] PhotographField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool IsCurrentlyOnBreakField;
@@ -223,6 +223,24 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string Error_EndField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int EmployeeShiftIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string EmployeeNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PreferredNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SurnameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ShiftStatusField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool SelectedRowField;
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -325,12 +343,12 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public byte[] Photo {
+        public byte[] Photograph {
             get {
-                return this.PhotoField;
+                return this.PhotographField;
             }
             set {
-                this.PhotoField = value;
+                this.PhotographField = value;
             }
         }
         
@@ -473,6 +491,66 @@ namespace BrideDex.Mobile.STMobileServiceRef {
                 this.Error_EndField = value;
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int EmployeeShiftID {
+            get {
+                return this.EmployeeShiftIDField;
+            }
+            set {
+                this.EmployeeShiftIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string EmployeeNum {
+            get {
+                return this.EmployeeNumField;
+            }
+            set {
+                this.EmployeeNumField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PreferredName {
+            get {
+                return this.PreferredNameField;
+            }
+            set {
+                this.PreferredNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Surname {
+            get {
+                return this.SurnameField;
+            }
+            set {
+                this.SurnameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ShiftStatus {
+            get {
+                return this.ShiftStatusField;
+            }
+            set {
+                this.ShiftStatusField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool SelectedRow {
+            get {
+                return this.SelectedRowField;
+            }
+            set {
+                this.SelectedRowField = value;
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -599,7 +677,19 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         private string TeamNameField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private byte[] PhotoField;
+        private string EmployeeNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PreferredNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SurnameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool SelectedRowField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private byte[] PhotographField;
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -652,12 +742,52 @@ namespace BrideDex.Mobile.STMobileServiceRef {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public byte[] Photo {
+        public string EmployeeNum {
             get {
-                return this.PhotoField;
+                return this.EmployeeNumField;
             }
             set {
-                this.PhotoField = value;
+                this.EmployeeNumField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PreferredName {
+            get {
+                return this.PreferredNameField;
+            }
+            set {
+                this.PreferredNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Surname {
+            get {
+                return this.SurnameField;
+            }
+            set {
+                this.SurnameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool SelectedRow {
+            get {
+                return this.SelectedRowField;
+            }
+            set {
+                this.SelectedRowField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[] Photograph {
+            get {
+                return this.PhotographField;
+            }
+            set {
+                this.PhotographField = value;
             }
         }
     }

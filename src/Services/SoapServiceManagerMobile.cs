@@ -60,7 +60,7 @@ namespace BrideDex.Mobile.Services
             return soapServiceMobile.GetTeams();
         }
 
-        public Task<EmployeeTeamDetails> GetEmployeeTeamDetailsAsync(string searchstr, bool includphoto)
+        public Task<Model.EmployeeTeamDetails> GetEmployeeTeamDetailsAsync(string searchstr, bool includphoto)
         {
             return soapServiceMobile.GetEmployeeTeamDetails(searchstr, includphoto);
         }

@@ -156,10 +156,10 @@ namespace BrideDex.Mobile.Services
             }
         }
 
-        public async Task<EmployeeTeamDetails> GetEmployeeTeamDetails(string searchstr, bool includphoto)
+        public async Task<Model.EmployeeTeamDetails> GetEmployeeTeamDetails(string searchstr, bool includphoto)
         {
             string ErrMsg = "";
-            EmployeeTeamDetails data = new EmployeeTeamDetails();
+            Model.EmployeeTeamDetails data = new Model.EmployeeTeamDetails();
             try
             {
                 var response = await Task.Factory.FromAsync<QueryResultOfEmployeeTeamDetails>(

@@ -39,7 +39,7 @@ namespace BrideDex.Mobile.Views
 
         private void ConfigurePage()
         {
-            btnOk.ImageSource = ImageSource.FromResource("BrideDex.Mobile.Resources.check.png", null);
+            btnOk.ImageSource = ImageSource.FromResource("BrideDex.Mobile.Resources.check.png");
 
             // check if offline
             btnOfflineSync.IsVisible = (!Preferences.Get("auto_sync", false));

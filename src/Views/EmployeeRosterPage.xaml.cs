@@ -1,4 +1,3 @@
-using BrideDex.Mobile.DataObjects;
 using BrideDex.Mobile.Model;
 using BrideDex.Mobile.Utils;
 using System;
