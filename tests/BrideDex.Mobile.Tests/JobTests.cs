@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using BrideDex.Mobile.Model;
 using BrideDex.Phone;
@@ -188,7 +190,12 @@ namespace BrideDex.Mobile.Tests
             Phone.Tap("btnClockingStatus");
             Assert.False(Phone.Control<Button>("btnOfflineSync").IsVisible);
             await App.Database.SaveClockEntryAsync(new ClockEntry { EmployeeID = "101", ClockDate = DateTime.Now });
-            Assert.True(await new ClockingSyncTask(300d).StartJob());
+            // the task App.OnStart registered, run by its own job method rather than after 300 s
+            var schedules = (IDictionary<Type, Func<IPeriodicTask>>)typeof(BackgroundAggregatorService)
+                .GetField("schedules", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var task = schedules[typeof(ClockingSyncTask)]();
+            Assert.Equal(TimeSpan.FromSeconds(300), task.Interval);
+            Assert.True(await task.StartJob());
             Assert.Empty(await App.Database.GetClockEntriesNotSyncedAsync());
         }
 

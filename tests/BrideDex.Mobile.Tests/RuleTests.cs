@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using BrideDex.Mobile.Model;
 using BrideDex.Mobile.Services;
-using BrideDex.Mobile.Util;
-using BrideDex.Mobile.Utils;
-using BrideDex.Mobile.Views;
 using BrideDex.Phone;
 using Xamarin.Essentials;
 using Xunit;
