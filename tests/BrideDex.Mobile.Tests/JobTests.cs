@@ -168,8 +168,8 @@ namespace BrideDex.Mobile.Tests
             Login();
             Phone.Open(nameof(EmployeeRosterPage));
             Phone.Tap("btnOk");
-            // sue's employees 101 and 102 work Monday to Friday, 103 four days of seven: six days hold 12 to 13 rows.
-            Assert.InRange(Grid.RowCount, 12, 17);
+            // sue's employees 101 and 102 work Monday to Friday and 103 five days a week: any six days hold 12 to 15 rows.
+            Assert.InRange(Grid.RowCount, 12, 15);
             Assert.All(Enumerable.Range(0, Grid.RowCount), i => Assert.Contains((int)Grid.GetCellValue(i, "EmployeeID"), new[] { 101, 102, 103 }));
         }
 
