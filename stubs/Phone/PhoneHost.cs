@@ -3,7 +3,6 @@
 // Appearing as a renderer would, answers alerts by tapping their button, and shows the screen as text; taps
 // and typing come as commands.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
