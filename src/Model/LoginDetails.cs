@@ -18,10 +18,12 @@ namespace BrideDex.Mobile.Model
         public string Username { get; set; }
 
         /// <summary>
-        /// Kept as given, in the same table as the username.
+        /// Kept only as a hash of the password with Salt, never as given.
         /// </summary>
         [NotNull]
         public string Password { get; set; }
+
+        public byte[] Salt { get; set; }
 
         [NotNull]
         public string ServiceURL { get; set; }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
 using System.Threading.Tasks;
 using BrideDex.Mobile.Model;
+using Microsoft.AspNetCore.Cryptography.KeyDerivation;
 using SQLite;
 
 namespace BrideDex.Mobile.Util
@@ -20,22 +22,36 @@ namespace BrideDex.Mobile.Util
             database.CreateTableAsync<LoginDetails>().Wait();
             database.CreateTableAsync<EmployeeShiftDetails>().Wait();
             database.CreateTableAsync<ClockEntry>().Wait();
+            // logins stored before passwords were hashed are hashed now
+            foreach (var login in database.Table<LoginDetails>().Where(l => l.Salt == null).ToListAsync().Result)
+                SaveLoginDetailsAsync(login).Wait();
         }
 
         #region LOGIN_DETAILS
 
         /// <summary>
         /// One stored login per user: a later login replaces the one kept for that user ID or username.
+        /// The password given is stored as its salted hash.
         /// </summary>
         public async Task<int> SaveLoginDetailsAsync(LoginDetails details)
         {
+            details.Salt = new byte[16];
+            using (var random = RandomNumberGenerator.Create())
+                random.GetBytes(details.Salt);
+            details.Password = HashPassword(details.Password, details.Salt);
             await database.Table<LoginDetails>().DeleteAsync(l => l.UserID == details.UserID || l.Username == details.Username);
             return await database.InsertAsync(details);
         }
 
-        public Task<LoginDetails> GetLoginDetailsAsync(string username, string password)
+        public async Task<LoginDetails> GetLoginDetailsAsync(string username, string password)
         {
-            return database.Table<LoginDetails>().Where(l => l.Username == username && l.Password == password).FirstOrDefaultAsync();
+            var details = await database.Table<LoginDetails>().Where(l => l.Username == username).FirstOrDefaultAsync();
+            return details != null && password != null && details.Password == HashPassword(password, details.Salt) ? details : null;
+        }
+
+        static string HashPassword(string password, byte[] salt)
+        {
+            return Convert.ToBase64String(KeyDerivation.Pbkdf2(password, salt, KeyDerivationPrf.HMACSHA256, 100000, 32));
         }
 
         #endregion
