@@ -2,7 +2,7 @@ namespace BrideDex.Mobile
 {
     public class GlobalSettings
     {
-        public static string gWCFMgmtSoapUrl = "http://mgmt-service.example/ManagementWCFService/";
+        public static string gWCFMgmtSoapUrl = "https://mgmt-service.example/ManagementWCFService/";
         public static string gMobileSoapUrl = "";
         public static string gMobileVersion = "1.1";
         public static string gUserLoggedIn;

@@ -17,7 +17,7 @@ namespace BrideDex.Mobile.Services
 
         public SoapServiceMobile()
         {
-            BasicHttpBinding B2 = new BasicHttpBinding();
+            BasicHttpBinding B2 = new BasicHttpBinding(GlobalSettings.gMobileSoapUrl.StartsWith("https:") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             // 2147483647 is int.MaxValue. The buffer and message limits must match under buffered
             // transfer, and they are raised so responses with employee photos are not rejected for
             // size.

@@ -13,7 +13,8 @@ namespace STMobile.Services
 
         public SoapServiceMgmt()
         {
-            BasicHttpBinding basicHttpBinding = new BasicHttpBinding();
+            // https addresses go over TLS
+            BasicHttpBinding basicHttpBinding = new BasicHttpBinding(GlobalSettings.gWCFMgmtSoapUrl.StartsWith("https:") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
 
             basicHttpBinding.MaxReceivedMessageSize = 2147483647;
             basicHttpBinding.MaxBufferSize = Int32.MaxValue;
