@@ -205,7 +205,7 @@ namespace BrideDex.Mobile.Views
             this.btnClock.IsEnabled = false;
 
             // This stops grid events from toggling selections while ItemsSource is being replaced.
-            // It is set again only after a list has been shown.
+            // It is set again once the load is over, whatever rows the grid then shows.
             fire_grd_selectionchanged = false;
             this.lblMessage.IsVisible = false;
 
@@ -217,6 +217,7 @@ namespace BrideDex.Mobile.Views
                 if (emp_details.Count == 0)
                 {
                     await DisplayAlert("Offline", "Unable to retrieve employee shift details", "Ok");
+                    fire_grd_selectionchanged = true;
                     this.btnOk.IsEnabled = true;
                     this.btnClock.IsEnabled = true;
                     this.actIndicator.IsRunning = false;
@@ -247,8 +248,7 @@ namespace BrideDex.Mobile.Views
 
             // retrieve shift details to display by date
             var res1 = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().GetEmployeeShiftDetailsAtDateAsync(GlobalSettings.gUserLoggedInID, dateat, true);
-            // An empty Error string means success. On failure the previous grid contents stay and
-            // the selection flag is left off.
+            // An empty Error string means success. On failure the previous grid contents stay.
             if (res1.Error == "")
             {
                 this.lblMessage.IsVisible = false;
@@ -261,6 +261,7 @@ namespace BrideDex.Mobile.Views
             else
             {
                 ShowMessage("ERROR: " + res1.Error, true);
+                fire_grd_selectionchanged = true;
             }
             this.btnOk.IsEnabled = true;
             this.btnClock.IsEnabled = true;
@@ -419,7 +420,7 @@ namespace BrideDex.Mobile.Views
 
         #region CLOCKINGS
 
-        private async Task SubmitClockingsAsync(string empids, byte[] photo)
+        private async Task<bool> SubmitClockingsAsync(string empids, byte[] photo)
         {
             this.actIndicator.IsRunning = true;
             this.actIndicator.IsVisible = true;
@@ -444,7 +445,7 @@ namespace BrideDex.Mobile.Views
                 await DisplayAlert("Offline", "Entry added to offline store, it will be synced later", "Ok");
                 this.actIndicator.IsRunning = false;
                 this.actIndicator.IsVisible = false;
-                return;
+                return true;
             }
 
             this.btnOk.IsEnabled = false;
@@ -454,21 +455,30 @@ namespace BrideDex.Mobile.Views
             this.grdDetails.IsEnabled = false;
 
             // get logged in user's datetime
-            var datetm = await DateTimeUtil.Instance().GetDateTime(false);
-            DateTime dtm = new DateTime(datetm.Year, datetm.Month, datetm.Day, datetm.Hour, datetm.Minute, 0);
-
-            // adjust the time picker to logged in user's datetime
-            if (!tpClockTime.IsEnabled)
+            var res3 = new StringPlusErrorCls();
+            try
             {
-                tpClockTime.Time = new TimeSpan(datetm.Hour, datetm.Minute, 0);
-            }
-            else
-            {
-                // use clock time as per user input
-                dtm = new DateTime(dpDateAt.Date.Year, dpDateAt.Date.Month, dpDateAt.Date.Day, tpClockTime.Time.Hours, tpClockTime.Time.Minutes, 0);
-            }
+                var datetm = await DateTimeUtil.Instance().GetDateTime(false);
+                DateTime dtm = new DateTime(datetm.Year, datetm.Month, datetm.Day, datetm.Hour, datetm.Minute, 0);
 
-            var res3 = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().SubmitEmployeeClockingsAsync(empids, dtm, latitude, longitude, photo);
+                // adjust the time picker to logged in user's datetime
+                if (!clocktime_enabled)
+                {
+                    tpClockTime.Time = new TimeSpan(datetm.Hour, datetm.Minute, 0);
+                }
+                else
+                {
+                    // use clock time as per user input
+                    dtm = new DateTime(dpDateAt.Date.Year, dpDateAt.Date.Month, dpDateAt.Date.Day, tpClockTime.Time.Hours, tpClockTime.Time.Minutes, 0);
+                }
+
+                res3 = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().SubmitEmployeeClockingsAsync(empids, dtm, latitude, longitude, photo);
+            }
+            catch (Exception ex)
+            {
+                // the time API did not answer, so nothing was submitted
+                res3.Error = ex.Message;
+            }
             if (res3.Error == "")
             {
                 this.lblMessage.IsVisible = false;
@@ -487,6 +497,7 @@ namespace BrideDex.Mobile.Views
             this.tpClockTime.IsEnabled = clocktime_enabled;
             this.dpDateAt.IsEnabled = clocktime_enabled;
             this.grdDetails.IsEnabled = true;
+            return res3.Error == "";
         }
 
         private async void btnClock_Clicked(object sender, EventArgs e)
@@ -560,13 +571,13 @@ namespace BrideDex.Mobile.Views
                     }
                     // The submit runs even when no camera is available or the photo was cancelled.
                     // In that case photo stays null.
-                    await SubmitClockingsAsync(empidscsv, photo);
+                    bool submitted = await SubmitClockingsAsync(empidscsv, photo);
 
-                    // delete selected rows
+                    // delete selected rows, unless the service refused them
                     int cnt = 0;
                     // The selected rows are counted again after the submit. This count is what the
                     // delete loop below uses to know when to stop.
-                    for (int i = 0; i < rowcnt; i++)
+                    for (int i = 0; submitted && i < rowcnt; i++)
                     {
                         if ((bool)grdDetails.GetCellValue(i, "SelectedRow"))
                         {
@@ -587,7 +598,7 @@ namespace BrideDex.Mobile.Views
                                 int empid = (int)grdDetails.GetCellValue(i, "EmployeeID");
                                 // The fire-and-forget call marks the employee as clocked in within
                                 // the local shift store for the picker's date. It runs whether the
-                                // submit succeeded, failed or went to the offline queue.
+                                // submit succeeded or went to the offline queue.
                                 UpdateEmployeeClockStatus(empid);
 
                                 grdDetails.DeleteRow(i);
@@ -597,8 +608,11 @@ namespace BrideDex.Mobile.Views
                         }
                     }
 
-                    // refresh to clear all selected
-                    grdDetails.SelectedRowHandle = -1;
+                    // refresh to clear all selected, once the rows have gone
+                    if (submitted)
+                    {
+                        grdDetails.SelectedRowHandle = -1;
+                    }
                 }
             }
             else
