@@ -58,7 +58,7 @@ namespace BrideDex.Mobile.Views
 
             grdDetails.IsReadOnly = false;
 
-            // OnAppearing runs on every appearance, so each visit adds another tap recognizer to
+            // OnAppearing runs on every appearance, so each visit replaces the tap recognizer of
             // the message label.
             TapGestureRecognizer actionRecogniser = new TapGestureRecognizer();
             actionRecogniser.Tapped += (s, e) =>
@@ -66,6 +66,7 @@ namespace BrideDex.Mobile.Views
                 // Tapping the message bar dismisses it.
                 lblMessage.IsVisible = false;
             };
+            lblMessage.GestureRecognizers.Clear();
             lblMessage.GestureRecognizers.Add(actionRecogniser);
         }
 
@@ -113,9 +114,11 @@ namespace BrideDex.Mobile.Views
                 // grid keeps its previous rows.
                 if(myDataObject.Error =="")
                 {
-                    // Called on every successful load, so each load adds another Product column to
-                    // the grid's column collection.
-                    CreateGrid();
+                    // The Product column is added on the first successful load only.
+                    if (grdDetails.Columns.Count == 0)
+                    {
+                        CreateGrid();
+                    }
                     lblMessage.IsVisible = false;
                     grdDetails.ItemsSource = myDataObject.Details;
                     // A handle of -1 leaves no row selected after the items are replaced.
