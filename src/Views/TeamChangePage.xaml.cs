@@ -76,8 +76,8 @@ namespace BrideDex.Mobile.Views
             lbl_message_tapped.Tapped += (s, e) => {
                 lblMessage.IsVisible = false;
             };
-            // A new recognizer is added each time the page appears; all of them only hide the
-            // label.
+            // The recognizer of an earlier appearance is replaced, so only one hides the label.
+            lblMessage.GestureRecognizers.Clear();
             lblMessage.GestureRecognizers.Add(lbl_message_tapped);
 
 
@@ -137,8 +137,8 @@ namespace BrideDex.Mobile.Views
             btnSearch.IsEnabled = false;
             btnSubmit.IsEnabled = false;
 
-            // Cleared before the call and set again only after a successful load; on error or no
-            // connection it stays false and row taps no longer toggle the switch.
+            // Cleared before the call and set again once the search is over, so row taps toggle the
+            // switch of whatever rows the grid then shows.
             fire_grd_selectionchanged = false;
 
             lblMessage.IsVisible = false; //clear any errors
@@ -149,8 +149,7 @@ namespace BrideDex.Mobile.Views
                 var teamserr = false;
 
                 // The picker items are filled only here, so a later search never adds the teams
-                // twice; if loading failed, the error result is kept, and later searches neither
-                // retry it nor add the teams.
+                // twice; if loading failed, the error result is dropped and the next search retries.
                 if(teamslst == null)
                 {
                     //we only get all teams once
@@ -167,6 +166,7 @@ namespace BrideDex.Mobile.Views
                     else
                     {
                         ShowMessage("ERROR: " + teamslst.Error);
+                        teamslst = null;
                         teamserr = true;
                     }
                 }
@@ -200,6 +200,7 @@ namespace BrideDex.Mobile.Views
                 InternetDialog.ShowAlert(this);
             }
 
+            fire_grd_selectionchanged = true;
             btnSearch.IsEnabled = true;
             btnSubmit.IsEnabled = true;
 
@@ -232,8 +233,12 @@ namespace BrideDex.Mobile.Views
         }
         
 
-        async void SubmitTeamChange(String empids, int teamID)
+        /// <summary>
+        /// True when the service applied the change.
+        /// </summary>
+        async Task<bool> SubmitTeamChange(String empids, int teamID)
         {
+            var applied = false;
             actIndicator.IsRunning = true;
             actIndicator.IsVisible = true;
 
@@ -253,6 +258,7 @@ namespace BrideDex.Mobile.Views
                 {
                     lblMessage.IsVisible = false;
                     ShowMessage("SUCCESS: The changes have been applied", false);
+                    applied = true;
                 }
                 else
                 {
@@ -272,6 +278,7 @@ namespace BrideDex.Mobile.Views
             btnSubmit.IsEnabled = true;
             pckTeam.IsEnabled = true;
             grdDetails.IsEnabled = true;
+            return applied;
         }
 
 
@@ -335,10 +342,11 @@ namespace BrideDex.Mobile.Views
                     }
                     else
                     {
-                        // Not awaited: rows are removed from the grid straight away while the
-                        // request is still running, so a failed submit still clears them and the
-                        // only sign is the error message.
-                        SubmitTeamChange(employeeids, teamid);
+                        // The rows stay, still ticked, when the change was not applied.
+                        if (!await SubmitTeamChange(employeeids, teamid))
+                        {
+                            return;
+                        }
 
                         //-- we need to remove the records that have been sent
                         //-- because we don't want them to be re-processed
@@ -383,6 +391,8 @@ namespace BrideDex.Mobile.Views
                         }
 
                         grdDetails.SelectedRowHandle = -1;
+                        // clearing the selection hid the success message
+                        lblMessage.IsVisible = true;
                     }
                 }
                 else
