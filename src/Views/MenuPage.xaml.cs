@@ -14,8 +14,8 @@ namespace BrideDex.Mobile.Views
         {
             InitializeComponent();
             ConfigurePage();
-            // Fire-and-forget: async void, so the constructor returns before the check ends and
-            // any exception it throws is not observed here.
+            // Fire-and-forget: async void, so the constructor returns before the check ends; a
+            // failed check shows its message.
             CheckApplicationVersionAsync();
         }
 
@@ -47,10 +47,21 @@ namespace BrideDex.Mobile.Views
                 return;
             }
 
-            var serverMobileVersion = await ConnectivityUtil
-                .Instance()
-                .GetSoapServiceManagerMobile()
-                .GetMobileMgmtVersionAsync();
+            string serverMobileVersion;
+            try
+            {
+                serverMobileVersion = await ConnectivityUtil
+                    .Instance()
+                    .GetSoapServiceManagerMobile()
+                    .GetMobileMgmtVersionAsync();
+            }
+            catch (Exception ex)
+            {
+                // the version service failed or timed out
+                messageLabel.IsVisible = true;
+                messageLabel.Text = "ERROR: Unable to check versions, " + ex.Message;
+                return;
+            }
             // Any difference shows the warning, newer or older; the comparison is exact, so
             // formatting differences also count as a mismatch.
             if (serverMobileVersion != GlobalSettings.gMobileVersion)
