@@ -38,6 +38,7 @@ namespace BrideDex.Mobile.Tests
             Assert.Equal(1, GlobalSettings.gUserLoggedInID);
             var stored = await App.Database.GetLoginDetailsAsync("sue", "sue-pass");
             Assert.EndsWith(StandInServer.MobilePath, stored.ServiceURL);
+            Assert.NotEqual("sue-pass", stored.Password);
         }
 
         [Fact]
@@ -90,6 +91,15 @@ namespace BrideDex.Mobile.Tests
             Assert.StartsWith("Clocked in at", (string)Grid.GetCellValue(0, "ShiftStatus"));
             Assert.Equal("Waiting for clock-in", Grid.GetCellValue(1, "ShiftStatus"));
             Assert.StartsWith("Clocked in at", (string)Grid.GetCellValue(2, "ShiftStatus"));
+
+            // the server goes down: the row stays ticked, with the error shown
+            Server.StopAsync().Wait();
+            TickRows(1);
+            Phone.Tap("btnClock");
+            Assert.StartsWith("ERROR: ", Message());
+            Assert.Equal("False,True,False", Column("SelectedRow"));
+            Assert.Equal(ClockStatus.WAITING_FOR_CLOCK_IN, (await App.Database.GetEmployeeShiftDetailsAsync(DateTime.Today, 1, 102)).ClockedStatus);
+            Assert.DoesNotContain("CRASH", Phone.Log.ToString());
         }
 
         [Fact]
@@ -153,6 +163,10 @@ namespace BrideDex.Mobile.Tests
 
             TickRows(0, 4);
             Phone.Pick("pckTeam", "Dispatch");
+            PhoneHost.SetNetwork(false);
+            Phone.Tap("btnSubmit");
+            Assert.Equal(5, Grid.RowCount);
+            PhoneHost.SetNetwork(true);
             Phone.Tap("btnSubmit");
             Assert.Equal("SUCCESS: The changes have been applied", Message());
             Assert.Equal("E102,E103,E104", Column("EmployeeNum"));
@@ -163,11 +177,37 @@ namespace BrideDex.Mobile.Tests
         }
 
         [Fact]
+        public void TeamChange_TeamsLoadAgainOnceTheServerIsBack()
+        {
+            Login();
+            Phone.Tap("btnTeamChange");
+            Phone.Type("txtSearch", "E10");
+            var port = new Uri(Server.Urls.First()).Port;
+            Server.StopAsync().Wait();
+            Phone.Tap("btnSearch");
+            Assert.StartsWith("ERROR: ", Message());
+
+            var again = StandInServer.Start(port, System.IO.Path.Combine(Folder, "data.json"));
+            try
+            {
+                Phone.Tap("btnSearch");
+                Assert.Equal("Packing,Dispatch,Night Shift", string.Join(",", Phone.Control<Picker>("pckTeam").Items));
+                Assert.Equal(5, Grid.RowCount);
+            }
+            finally
+            {
+                again.StopAsync().Wait();
+            }
+        }
+
+        [Fact]
         public void RosterPage_LoadsRosterForItsDateRange()
         {
             Login();
             Phone.Open(nameof(EmployeeRosterPage));
             Phone.Tap("btnOk");
+            Phone.Tap("btnOk");
+            Assert.Single(Grid.Columns);
             // sue's employees 101 and 102 work Monday to Friday and 103 five days a week: any six days hold 12 to 15 rows.
             Assert.InRange(Grid.RowCount, 12, 15);
             Assert.All(Enumerable.Range(0, Grid.RowCount), i => Assert.Contains((int)Grid.GetCellValue(i, "EmployeeID"), new[] { 101, 102, 103 }));
@@ -267,6 +307,11 @@ namespace BrideDex.Mobile.Tests
         {
             Login();
             Assert.StartsWith("Version mismatch Db = 1.2 App = 1.1.", Message("messageLabel"));
+
+            Server.StopAsync().Wait();
+            Phone.Open(nameof(MenuPage));
+            Assert.StartsWith("ERROR: Unable to check versions", Message("messageLabel"));
+            Assert.DoesNotContain("CRASH", Phone.Log.ToString());
         }
     }
 }
