@@ -24,7 +24,7 @@ namespace BrideDex.Mobile.Util
             database.CreateTableAsync<ClockEntry>().Wait();
             // logins stored before passwords were hashed are hashed now
             foreach (var login in database.Table<LoginDetails>().Where(l => l.Salt == null).ToListAsync().Result)
-                SaveLoginDetailsAsync(login).Wait();
+                Task.Run(() => SaveLoginDetailsAsync(login)).Wait();
         }
 
         #region LOGIN_DETAILS

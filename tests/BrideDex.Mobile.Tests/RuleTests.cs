@@ -23,6 +23,18 @@ namespace BrideDex.Mobile.Tests
         }
 
         [Fact]
+        public async Task Database_HashesLoginStoredInClearTextAtStart()
+        {
+            var path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "clockentries.db3");
+            using (var old = new SQLite.SQLiteConnection(path))
+                old.Insert(new LoginDetails { UserID = 1, Username = "sue", Password = "sue-pass", ServiceURL = "a" });
+            Restart();
+            using (var now = new SQLite.SQLiteConnection(path))
+                Assert.NotEqual("sue-pass", now.Table<LoginDetails>().Single().Password);
+            Assert.Equal("a", (await App.Database.GetLoginDetailsAsync("sue", "sue-pass")).ServiceURL);
+        }
+
+        [Fact]
         public async Task Database_ShiftRowsByDateAndUser_LatestDateAndDelete()
         {
             var day = new DateTime(2026, 3, 2);
