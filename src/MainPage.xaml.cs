@@ -43,7 +43,16 @@ namespace BrideDex.Mobile
             //Check if there is an active internet connection to google, if not check if there are stored user details for offline login
             if (await ConnectivityUtil.Instance().IsConnected("google.co.za"))
             {
-                String retval = await App.SoapServiceMgr.GetUser_ServiceRefAsync(usernameEntry.Text, passwordEntry.Text);
+                String retval;
+                try
+                {
+                    retval = await App.SoapServiceMgr.GetUser_ServiceRefAsync(usernameEntry.Text, passwordEntry.Text);
+                }
+                catch (Exception ex)
+                {
+                    // the management service failed or timed out
+                    retval = "ERROR: " + ex.Message;
+                }
 
                 if (retval.IndexOf("SUCCESS", StringComparison.CurrentCulture) > -1)
                 {
@@ -51,7 +60,16 @@ namespace BrideDex.Mobile
                     GlobalSettings.gMobileSoapUrl = retval.Replace("SUCCESS: ", "");
 
                     App.SoapServiceMobile = new SoapServiceManagerMobile(new SoapServiceMobile());
-                    int userID = await App.SoapServiceMobile.LoginValidateAsync(usernameEntry.Text, passwordEntry.Text);
+                    int userID;
+                    try
+                    {
+                        userID = await App.SoapServiceMobile.LoginValidateAsync(usernameEntry.Text, passwordEntry.Text);
+                    }
+                    catch (Exception)
+                    {
+                        // the mobile service failed or timed out
+                        userID = 0;
+                    }
 
                     if (userID >= 1)
                     {

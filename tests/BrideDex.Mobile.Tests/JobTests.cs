@@ -39,6 +39,13 @@ namespace BrideDex.Mobile.Tests
             var stored = await App.Database.GetLoginDetailsAsync("sue", "sue-pass");
             Assert.EndsWith(StandInServer.MobilePath, stored.ServiceURL);
             Assert.NotEqual("sue-pass", stored.Password);
+
+            Phone.Tap("btnLeave");
+            Server.StopAsync().Wait();
+            Login();
+            Assert.StartsWith("ERROR: ", Message("messageLabel"));
+            Assert.True(Phone.Control<Button>("btnLogin").IsEnabled);
+            Assert.DoesNotContain("CRASH", Phone.Log.ToString());
         }
 
         [Fact]
