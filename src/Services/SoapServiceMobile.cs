@@ -17,49 +17,45 @@ namespace BrideDex.Mobile.Services
 
         public SoapServiceMobile()
         {
-            BasicHttpBinding B2 = new BasicHttpBinding(GlobalSettings.gMobileSoapUrl.StartsWith("https:") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
-            // 2147483647 is int.MaxValue. The buffer and message limits must match under buffered
-            // transfer, and they are raised so responses with employee photos are not rejected for
-            // size.
-            B2.MaxReceivedMessageSize = 2147483647;
-            B2.MaxBufferSize = 2147483647;
-            B2.SendTimeout = TimeSpan.FromMinutes(1);
-            B2.OpenTimeout = TimeSpan.FromMinutes(1);
-            B2.CloseTimeout = TimeSpan.FromMinutes(1);
+            BasicHttpBinding basicHttpBinding = new BasicHttpBinding(GlobalSettings.gMobileSoapUrl.StartsWith("https:") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
+            // The buffer and message limits must match under buffered transfer, and they are raised
+            // so responses with employee photos are not rejected for size.
+            basicHttpBinding.MaxReceivedMessageSize = Int32.MaxValue;
+            basicHttpBinding.MaxBufferSize = Int32.MaxValue;
+            basicHttpBinding.SendTimeout = TimeSpan.FromMinutes(1);
+            basicHttpBinding.OpenTimeout = TimeSpan.FromMinutes(1);
+            basicHttpBinding.CloseTimeout = TimeSpan.FromMinutes(1);
             // Receive allows ten minutes while send, open and close allow one, so large
             // photo-bearing responses have time to arrive.
-            B2.ReceiveTimeout = TimeSpan.FromMinutes(10);
-            B2.Name = "STMobileServiceRef_HTTPEndpoint";
+            basicHttpBinding.ReceiveTimeout = TimeSpan.FromMinutes(10);
+            basicHttpBinding.Name = "STMobileServiceRef_HTTPEndpoint";
             // The endpoint is read once at construction, so later changes to
             // GlobalSettings.gMobileSoapUrl do not affect this instance.
-            EndpointAddress ENDE = new EndpointAddress(GlobalSettings.gMobileSoapUrl);
+            EndpointAddress endpointAddress = new EndpointAddress(GlobalSettings.gMobileSoapUrl);
             
-            soapServiceMobile = new BrideDexDomainServiceMobileSoapClient(B2, ENDE);
+            soapServiceMobile = new BrideDexDomainServiceMobileSoapClient(basicHttpBinding, endpointAddress);
         }
 
         public async Task<string> GetMobileMgmtVersion()
         {
             // FromAsync adapts the Begin/End pair into an awaitable task. The End delegate
             // rethrows any service fault, and here that fault reaches the caller.
-            var res = await Task.Factory.FromAsync<string>(
+            return await Task.Factory.FromAsync<string>(
              (asyncCallback, asyncState) => soapServiceMobile.BeginGetMobileMgmtVersion(asyncCallback, asyncState),
              (asyncResult) => soapServiceMobile.EndGetMobileMgmtVersion(asyncResult),
              null);
-            return res;
         }
 
         public async Task<int> LoginValidate(string username, string password)
         {
-            var res = await Task.Factory.FromAsync<int>(
+            return await Task.Factory.FromAsync<int>(
              (asyncCallback, asyncState) => soapServiceMobile.BeginLoginValidate(username, password, asyncCallback, asyncState),
              (asyncResult) => soapServiceMobile.EndLoginValidate(asyncResult),
              null);
-            return res;
         }
 
         public async Task<EmployeeShiftDetailsAtDateCls> GetEmployeeShiftDetailsAtDate(int userid, DateTime asatdate, bool includphoto)
         {
-            string ErrMsg = "";
             EmployeeShiftDetailsAtDateCls data = new EmployeeShiftDetailsAtDateCls();
             try
             {
@@ -71,7 +67,7 @@ namespace BrideDex.Mobile.Services
                 // If RootResults is null, ToList throws, and the catch turns that into an Error
                 // message on an object whose Details stay unset.
                 data.Details = response.RootResults.ToList();
-                data.Error = ErrMsg;
+                data.Error = "";
                 return data;
             }
             catch (Exception ex)
@@ -114,7 +110,6 @@ namespace BrideDex.Mobile.Services
 
         public async Task<EmployeeRosterCls> GetEmployeeRoster(int userid, DateTime datefrom, DateTime dateto)
         {
-            string ErrMsg = "";
             EmployeeRosterCls data = new EmployeeRosterCls();
             try
             {
@@ -124,7 +119,7 @@ namespace BrideDex.Mobile.Services
                     null);
 
                 data.Details = response.RootResults.ToList();
-                data.Error = ErrMsg;
+                data.Error = "";
                 return data;
             }
             catch (Exception ex)
@@ -136,7 +131,6 @@ namespace BrideDex.Mobile.Services
 
         public async Task<IDValuePlusErrorCls> GetTeams()
         {
-            string ErrMsg = "";
             IDValuePlusErrorCls data = new IDValuePlusErrorCls();
             try
             {
@@ -146,7 +140,7 @@ namespace BrideDex.Mobile.Services
                     null);
 
                 data.Details = response.RootResults.ToList();
-                data.Error = ErrMsg;
+                data.Error = "";
                 return data;
             }
             catch (Exception ex)
@@ -158,7 +152,6 @@ namespace BrideDex.Mobile.Services
 
         public async Task<Model.EmployeeTeamDetails> GetEmployeeTeamDetails(string searchstr, bool includphoto)
         {
-            string ErrMsg = "";
             Model.EmployeeTeamDetails data = new Model.EmployeeTeamDetails();
             try
             {
@@ -168,7 +161,7 @@ namespace BrideDex.Mobile.Services
                     null);
 
                 data.Details = response.RootResults.ToList();
-                data.Error = ErrMsg;
+                data.Error = "";
                 return data;
             }
             catch (Exception ex)

@@ -16,7 +16,7 @@ namespace STMobile.Services
             // https addresses go over TLS
             BasicHttpBinding basicHttpBinding = new BasicHttpBinding(GlobalSettings.gWCFMgmtSoapUrl.StartsWith("https:") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
 
-            basicHttpBinding.MaxReceivedMessageSize = 2147483647;
+            basicHttpBinding.MaxReceivedMessageSize = Int32.MaxValue;
             basicHttpBinding.MaxBufferSize = Int32.MaxValue;
             basicHttpBinding.SendTimeout = TimeSpan.FromMinutes(1);
             basicHttpBinding.OpenTimeout = TimeSpan.FromMinutes(1);
