@@ -55,17 +55,17 @@ namespace BrideDex.Mobile.Views
 
             ThemeManager.ThemeName = "Light";
             ThemeManager.Theme.HeaderCustomizer.BackgroundColor = Color.FromRgb(207, 221, 238);
-            ThemeFontAttributes fhc = new ThemeFontAttributes("Verdana", 12, FontAttributes.Bold, Color.Black);
-            ThemeManager.Theme.HeaderCustomizer.Font = fhc;
+            ThemeFontAttributes headerFont = new ThemeFontAttributes("Verdana", 12, FontAttributes.Bold, Color.Black);
+            ThemeManager.Theme.HeaderCustomizer.Font = headerFont;
 
             ThemeManager.Theme.CellCustomizer.SelectionColor = Color.FromRgb(240, 201, 118);
-            ThemeFontAttributes cellfont = new ThemeFontAttributes("Verdana", 12, FontAttributes.None, Color.Black);
-            ThemeManager.Theme.CellCustomizer.Font = cellfont;
+            ThemeFontAttributes cellFont = new ThemeFontAttributes("Verdana", 12, FontAttributes.None, Color.Black);
+            ThemeManager.Theme.CellCustomizer.Font = cellFont;
 
             ThemeManager.Theme.TotalSummaryCustomizer.BackgroundColor = Color.FromRgb(163, 162, 168);
-            ThemeFontAttributes cellfont1 = new ThemeFontAttributes("Verdana", ThemeFontAttributes.FontSizeFromNamedSize(NamedSize.Default), FontAttributes.None, Color.Black);
-            ThemeManager.Theme.TotalSummaryCustomizer.Font = cellfont1;
-            ThemeManager.Theme.NewItemRowCustomizer.Font = cellfont1;
+            ThemeFontAttributes summaryFont = new ThemeFontAttributes("Verdana", ThemeFontAttributes.FontSizeFromNamedSize(NamedSize.Default), FontAttributes.None, Color.Black);
+            ThemeManager.Theme.TotalSummaryCustomizer.Font = summaryFont;
+            ThemeManager.Theme.NewItemRowCustomizer.Font = summaryFont;
 
             ThemeManager.RefreshTheme();
         }

@@ -27,20 +27,20 @@ namespace BrideDex.Mobile.Views
             //// header color
             ThemeManager.Theme.HeaderCustomizer.BackgroundColor = Color.FromRgb(207, 221, 238);
             //// header font
-            ThemeFontAttributes f = new ThemeFontAttributes("Verdana", 12, FontAttributes.Bold, Color.Black);
-            ThemeManager.Theme.HeaderCustomizer.Font = f;
+            ThemeFontAttributes headerFont = new ThemeFontAttributes("Verdana", 12, FontAttributes.Bold, Color.Black);
+            ThemeManager.Theme.HeaderCustomizer.Font = headerFont;
             //// selected row color
             ThemeManager.Theme.CellCustomizer.SelectionColor = Color.FromRgb(240, 201, 118);
             //// cell font
-            ThemeFontAttributes d = new ThemeFontAttributes("Verdana", 12, FontAttributes.None, Color.Black);
-            ThemeManager.Theme.CellCustomizer.Font = d;
+            ThemeFontAttributes cellFont = new ThemeFontAttributes("Verdana", 12, FontAttributes.None, Color.Black);
+            ThemeManager.Theme.CellCustomizer.Font = cellFont;
             //// bottom color
             ThemeManager.Theme.TotalSummaryCustomizer.BackgroundColor = Color.FromRgb(163, 162, 168);
             //// bottom font
-            ThemeFontAttributes g = new ThemeFontAttributes("Verdana", ThemeFontAttributes.FontSizeFromNamedSize(NamedSize.Default), FontAttributes.None, Color.Black);
-            ThemeManager.Theme.TotalSummaryCustomizer.Font = g;
+            ThemeFontAttributes summaryFont = new ThemeFontAttributes("Verdana", ThemeFontAttributes.FontSizeFromNamedSize(NamedSize.Default), FontAttributes.None, Color.Black);
+            ThemeManager.Theme.TotalSummaryCustomizer.Font = summaryFont;
             //// new item row
-            ThemeManager.Theme.NewItemRowCustomizer.Font = g;
+            ThemeManager.Theme.NewItemRowCustomizer.Font = summaryFont;
 
             // The theme settings above are global to the grid library and only take effect after
             // this refresh.

@@ -36,25 +36,25 @@ namespace BrideDex.Mobile.Views
 
             // The theme is set through the static ThemeManager and RefreshTheme applies it at the
             // end.
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.ThemeName = DevExpress.Mobile.DataGrid.Theme.ThemeNames.Light;
+            ThemeManager.ThemeName = ThemeNames.Light;
 
 
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.Theme.HeaderCustomizer.BackgroundColor = Color.FromRgb(207, 221, 238);
-            DevExpress.Mobile.DataGrid.ThemeFontAttributes aframe = new ThemeFontAttributes("Verdana", 12, FontAttributes.Bold, Color.Black);
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.Theme.HeaderCustomizer.Font = aframe;
+            ThemeManager.Theme.HeaderCustomizer.BackgroundColor = Color.FromRgb(207, 221, 238);
+            ThemeFontAttributes headerFont = new ThemeFontAttributes("Verdana", 12, FontAttributes.Bold, Color.Black);
+            ThemeManager.Theme.HeaderCustomizer.Font = headerFont;
 
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.Theme.CellCustomizer.SelectionColor = Color.FromRgb(240, 201, 118);
-            DevExpress.Mobile.DataGrid.ThemeFontAttributes af = new ThemeFontAttributes("Verdana", 12, FontAttributes.None, Color.Black);
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.Theme.CellCustomizer.Font = af;
+            ThemeManager.Theme.CellCustomizer.SelectionColor = Color.FromRgb(240, 201, 118);
+            ThemeFontAttributes cellFont = new ThemeFontAttributes("Verdana", 12, FontAttributes.None, Color.Black);
+            ThemeManager.Theme.CellCustomizer.Font = cellFont;
 
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.Theme.TotalSummaryCustomizer.BackgroundColor = Color.FromRgb(163, 162, 168);
+            ThemeManager.Theme.TotalSummaryCustomizer.BackgroundColor = Color.FromRgb(163, 162, 168);
 
-            DevExpress.Mobile.DataGrid.ThemeFontAttributes fa1 = new ThemeFontAttributes("Verdana", ThemeFontAttributes.FontSizeFromNamedSize(NamedSize.Default), FontAttributes.None, Color.Black);
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.Theme.TotalSummaryCustomizer.Font = fa1;
+            ThemeFontAttributes summaryFont = new ThemeFontAttributes("Verdana", ThemeFontAttributes.FontSizeFromNamedSize(NamedSize.Default), FontAttributes.None, Color.Black);
+            ThemeManager.Theme.TotalSummaryCustomizer.Font = summaryFont;
 
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.Theme.NewItemRowCustomizer.Font = fa1;
+            ThemeManager.Theme.NewItemRowCustomizer.Font = summaryFont;
 
-            DevExpress.Mobile.DataGrid.Theme.ThemeManager.RefreshTheme();
+            ThemeManager.RefreshTheme();
         }
 
 
