@@ -144,16 +144,16 @@ namespace BrideDex.Mobile.Views
                 btnGPS.BackgroundColor = Color.Yellow;
                 btnGPS.IsEnabled = false;
 
-                var gloc = await Geolocation.GetLocationAsync(new GeolocationRequest(GeolocationAccuracy.High));
-                if (gloc == null)
+                var location = await Geolocation.GetLocationAsync(new GeolocationRequest(GeolocationAccuracy.High));
+                if (location == null)
                 {
                     btnGPS.BackgroundColor = Color.Red;
                     btnGPS.IsEnabled = true;
                     return;
                 }
 
-                this.latitude = gloc.Latitude;
-                this.longitude = gloc.Longitude;
+                this.latitude = location.Latitude;
+                this.longitude = location.Longitude;
                 btnGPS.BackgroundColor = Color.Green;
                 btnGPS.IsEnabled = true;
             }
@@ -183,8 +183,8 @@ namespace BrideDex.Mobile.Views
                 bool useLatestDateToSync = Preferences.Get("clock_date_auto_select_offline", false);
                 if (useLatestDateToSync)
                 {
-                    DateTime lastestDate = await App.Database.GetLatestEmployeeShiftDetailsAsync(GlobalSettings.gUserLoggedInID);
-                    emp_details = await App.Database.GetEmployeeShiftDetailsAsync(lastestDate, GlobalSettings.gUserLoggedInID);
+                    DateTime latestDate = await App.Database.GetLatestEmployeeShiftDetailsAsync(GlobalSettings.gUserLoggedInID);
+                    emp_details = await App.Database.GetEmployeeShiftDetailsAsync(latestDate, GlobalSettings.gUserLoggedInID);
                     // update their clock dates to the current selected date
                     foreach (EmployeeShiftDetails detail in emp_details)
                     {
@@ -247,20 +247,20 @@ namespace BrideDex.Mobile.Views
             }
 
             // retrieve shift details to display by date
-            var res1 = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().GetEmployeeShiftDetailsAtDateAsync(GlobalSettings.gUserLoggedInID, dateat, true);
+            var shiftDetails = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().GetEmployeeShiftDetailsAtDateAsync(GlobalSettings.gUserLoggedInID, dateat, true);
             // An empty Error string means success. On failure the previous grid contents stay.
-            if (res1.Error == "")
+            if (shiftDetails.Error == "")
             {
                 this.lblMessage.IsVisible = false;
-                this.grdDetails.ItemsSource = res1.Details;
+                this.grdDetails.ItemsSource = shiftDetails.Details;
                 this.grdDetails.SelectedRowHandle = -1;
                 fire_grd_selectionchanged = true;
                 // store details offline for refresher later
-                StoreEmployeeShiftDetails(dateat, res1.Details);
+                StoreEmployeeShiftDetails(dateat, shiftDetails.Details);
             }
             else
             {
-                ShowMessage("ERROR: " + res1.Error, true);
+                ShowMessage("ERROR: " + shiftDetails.Error, true);
                 fire_grd_selectionchanged = true;
             }
             this.btnOk.IsEnabled = true;
@@ -455,7 +455,7 @@ namespace BrideDex.Mobile.Views
             this.grdDetails.IsEnabled = false;
 
             // get logged in user's datetime
-            var res3 = new StringPlusErrorCls();
+            var result = new StringPlusErrorCls();
             try
             {
                 var datetm = await DateTimeUtil.Instance().GetDateTime(false);
@@ -472,21 +472,21 @@ namespace BrideDex.Mobile.Views
                     dtm = new DateTime(dpDateAt.Date.Year, dpDateAt.Date.Month, dpDateAt.Date.Day, tpClockTime.Time.Hours, tpClockTime.Time.Minutes, 0);
                 }
 
-                res3 = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().SubmitEmployeeClockingsAsync(empids, dtm, latitude, longitude, photo);
+                result = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().SubmitEmployeeClockingsAsync(empids, dtm, latitude, longitude, photo);
             }
             catch (Exception ex)
             {
                 // the time API did not answer, so nothing was submitted
-                res3.Error = ex.Message;
+                result.Error = ex.Message;
             }
-            if (res3.Error == "")
+            if (result.Error == "")
             {
                 this.lblMessage.IsVisible = false;
                 ShowMessage("SUCCESS: The changes will reflect in a few minutes", false);
             }
             else
             {
-                ShowMessage("ERROR: " + res3.Error, true);
+                ShowMessage("ERROR: " + result.Error, true);
             }
             this.btnOk.IsEnabled = true;
             this.actIndicator.IsRunning = false;
@@ -497,7 +497,7 @@ namespace BrideDex.Mobile.Views
             this.tpClockTime.IsEnabled = clocktime_enabled;
             this.dpDateAt.IsEnabled = clocktime_enabled;
             this.grdDetails.IsEnabled = true;
-            return res3.Error == "";
+            return result.Error == "";
         }
 
         private async void btnClock_Clicked(object sender, EventArgs e)
@@ -561,11 +561,11 @@ namespace BrideDex.Mobile.Views
                         {
                             // The stream is read after the media file is disposed. ReadBytes reads
                             // the stream's full length, so the photo fits in an int-sized buffer.
-                            Stream m = mediaFile.GetStream();
+                            Stream stream = mediaFile.GetStream();
                             mediaFile.Dispose();
-                            using (BinaryReader br = new BinaryReader(m))
+                            using (BinaryReader br = new BinaryReader(stream))
                             {
-                                photo = br.ReadBytes((int)m.Length);
+                                photo = br.ReadBytes((int)stream.Length);
                             }
                         }
                     }

@@ -50,7 +50,7 @@ namespace BrideDex.Mobile.Views
         protected override void OnAppearing()
         {
             //// initialize date
-            DateTime currDate = System.DateTime.Now;
+            DateTime currDate = DateTime.Now;
             dpDateFrom.Date = new DateTime(currDate.Year, currDate.Month, currDate.Day);
             // The default range is today through five days ahead; both values are reset each time
             // the page appears.
@@ -84,13 +84,13 @@ namespace BrideDex.Mobile.Views
         {
             GridColumnCollection gridColumns = grdDetails.Columns;
 
-            TextColumn intColumn = new TextColumn()
+            TextColumn productColumn = new TextColumn()
             {
                 FieldName = "Product.Name",
                 Caption = "Product"
             };
            
-            gridColumns.Add(intColumn);
+            gridColumns.Add(productColumn);
         }
         
         /// <summary>
@@ -99,7 +99,7 @@ namespace BrideDex.Mobile.Views
         /// </summary>
         private async void GetRosterDetails(DateTime datefrom, DateTime dateto)
         {
-            //// 2 - disable controls
+            //// disable controls
             actIndicator.IsRunning = true;
             actIndicator.IsVisible = true;
             // Disabled until the request finishes so repeated taps cannot start overlapping roster
@@ -109,10 +109,10 @@ namespace BrideDex.Mobile.Views
 
             if (await ConnectivityUtil.Instance().IsConnected("google.co.za"))
             {
-                EmployeeRosterCls myDataObject = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().GetEmployeeRosterAsync(GlobalSettings.gUserLoggedInID,datefrom, dateto);
+                EmployeeRosterCls roster = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().GetEmployeeRosterAsync(GlobalSettings.gUserLoggedInID,datefrom, dateto);
                 // An empty Error string means success; any other text is shown to the user and the
                 // grid keeps its previous rows.
-                if(myDataObject.Error =="")
+                if(roster.Error =="")
                 {
                     // The Product column is added on the first successful load only.
                     if (grdDetails.Columns.Count == 0)
@@ -120,13 +120,13 @@ namespace BrideDex.Mobile.Views
                         CreateGrid();
                     }
                     lblMessage.IsVisible = false;
-                    grdDetails.ItemsSource = myDataObject.Details;
+                    grdDetails.ItemsSource = roster.Details;
                     // A handle of -1 leaves no row selected after the items are replaced.
                     grdDetails.SelectedRowHandle = -1;
                 }
                 else
                 {
-                    ShowMessage("ERROR: " + myDataObject.Error, true);
+                    ShowMessage("ERROR: " + roster.Error, true);
                 }
             }
             else
@@ -134,7 +134,7 @@ namespace BrideDex.Mobile.Views
                 //// Show Event
                 InternetDialog.ShowAlert(this);
             }
-            //// 2 - enable controls
+            //// enable controls
             btnOk.IsEnabled = true;
             actIndicator.IsRunning = false;
             actIndicator.IsVisible = false;

@@ -253,8 +253,8 @@ namespace BrideDex.Mobile.Views
             // dialog instead of a service error.
             if (await ConnectivityUtil.Instance().IsConnected("google.co.za"))
             {
-                var err = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().SubmitEmployeeTeamChangeAsync(empids, teamID);
-                if (err.Error == "")
+                var result = await ConnectivityUtil.Instance().GetSoapServiceManagerMobile().SubmitEmployeeTeamChangeAsync(empids, teamID);
+                if (result.Error == "")
                 {
                     lblMessage.IsVisible = false;
                     ShowMessage("SUCCESS: The changes have been applied", false);
@@ -262,7 +262,7 @@ namespace BrideDex.Mobile.Views
                 }
                 else
                 {
-                    ShowMessage("ERROR: " + err.Error);
+                    ShowMessage("ERROR: " + result.Error);
                 }
             }
             else
