@@ -27,10 +27,10 @@ namespace BrideDex.Mobile
 			// Handle when your app starts
 			SoapServiceMgr = new SoapServiceManagerMgmt(new SoapServiceMgmt());
 			SoapServiceMobile = null;
-			string folderPath =
+			string dbPath =
 				Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
 					"clockentries.db3");
-			Database = new Database(folderPath);
+			Database = new Database(dbPath);
 
 			// The preference is read only at start, so toggling auto-sync takes effect on the next
 			// launch.
